@@ -96,6 +96,14 @@ namespace quickorder
 			//
 			InitializeComponent();
 
+			// Mono's BindingSource names its list after its items, and its DataGrid can't move the
+			// current cell of a grid that has no handle yet (the grids on the unselected page).
+			foreach(DataGrid grid in new DataGrid[] { recipeTypesDataGrid, cookbookDataGrid, ordersDataGrid, recipeVariantsDataGrid, orderVariantsDataGrid })
+			{
+				grid.TableStyles[0].MappingName = typeof(DataRowView).Name;
+				IntPtr handle = grid.Handle;
+			}
+
 			if(Screen.PrimaryScreen.Bounds.Width == 480)
 				rs = 2;
 		}

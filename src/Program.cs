@@ -1,0 +1,31 @@
+using System;
+using System.Globalization;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace quickorder
+{
+	/// <summary>
+	/// Starts the program: no argument opens a new order, a placement's ID opens that placement for
+	/// editing and the word info shows the Info screen.
+	/// </summary>
+	public class Program
+	{
+		[STAThread]
+		public static void Main(string[] args)
+		{
+			// Quantities are typed and stored with a decimal comma ("0,5").
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("it-IT");
+
+			if(args.Length > 0 && args[0] == "info")
+			{
+				new Info().ShowDialog();
+				return;
+			}
+			Order order = new Order();
+			if(args.Length > 0)
+				order.Load += delegate { order.populateOrdersTable(args[0]); order.setEditMode(); };
+			order.ShowDialog();
+		}
+	}
+}

@@ -494,7 +494,8 @@ namespace quickorder
 		private void recipeTypesDataGrid_CurrentCellChanged(object sender, System.EventArgs e)  
 		{    
 			int currentRowIndex = recipeTypesDataGrid.CurrentRowIndex;
-			if(currentRowIndex == -1)
+			// Mono raises this while it binds a new list, before the grid has its columns.
+			if(currentRowIndex == -1 || recipeTypesDataGrid.TableStyles[0].GridColumnStyles.Count == 0)
 				return;
 
 			cookbookBindingSource.Filter = "IDType = " + recipeTypesDataGrid[currentRowIndex, 0].ToString();

@@ -16,16 +16,18 @@ namespace quickorder
 		{
 			// Quantities are typed and stored with a decimal comma ("0,5").
 			Thread.CurrentThread.CurrentCulture = new CultureInfo("it-IT");
-
+			// Order's Ok and Cancel end it with Hide(), which ends ShowDialog (not Application.Run).
+			Open(args).ShowDialog();
+		}
+		public static Form Open(string[] args)
+		{
 			if(args.Length > 0 && args[0] == "info")
-			{
-				new Info().ShowDialog();
-				return;
-			}
+				return new Info();
 			Order order = new Order();
+			// After Order's own Load handler has filled its tables.
 			if(args.Length > 0)
 				order.Load += delegate { order.populateOrdersTable(args[0]); order.setEditMode(); };
-			order.ShowDialog();
+			return order;
 		}
 	}
 }

@@ -641,7 +641,8 @@ namespace quickorder
 				this.removePrinted = true;
 			}
 
-			ordersDataGrid_CurrentCellChanged(sender, e);
+			// Mono leaves the grid's current row past the end; the binding source's position is right.
+			selectRow(ordersDataGrid, ordersBindingSource, ordersBindingSource.Position);
 			updatePrice();
 		}
 		private void DelOrderPictureBox_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)

@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -7,20 +9,30 @@ namespace quickorder.Tests
 {
 	public class OrderTests : Screens
 	{
+		/// <summary>Taps a recipe type, then a recipe, with a quantity typed first when one is given.</summary>
+		void Add(int type, int recipe, string quantity = null)
+		{
+			Choose("recipeTypesDataGrid", type, "OnClick", EventArgs.Empty);
+			if(quantity != null)
+				Get<TextBox>("quantityTextBox").Text = quantity;
+			Choose("cookbookDataGrid", recipe, "OnClick", EventArgs.Empty);
+		}
+		void AddVariant(int variant) { Choose("recipeVariantsDataGrid", variant, "OnClick", EventArgs.Empty); }
+		string Total { get { return Get<Label>("priceLabel").Text; } }
+
 		[Fact]
 		public void NewOrderLoadsTheMenuTablesWaitersCustomersAndNotes()
 		{
 			Open<Order>();
 			Assert.Equal(new[] { "Starters", "Pizza", "Drinks" }, Column("recipeTypesDataGrid", "Name"));
 			Assert.Equal(new[] { "Antipasto misto", "Bruschetta" }, Column("cookbookDataGrid", "Name"));
-			Assert.DoesNotContain("Capricciosa", Get<System.Data.DataTable>("cookbookTable").Rows.Cast<System.Data.DataRow>().Select(r => r["Name"]));
+			Assert.DoesNotContain("Capricciosa", Get<DataTable>("cookbookTable").Rows.Cast<DataRow>().Select(r => r["Name"]));
+			Assert.Equal(5, Get<DataTable>("recipeVariantsTable").Rows.Count);
 			Assert.Equal(new[] { "1", "2", "10", "12" }, Get<ComboBox>("tablesComboBox").Items.Cast<string>());
 			Assert.Equal(new[] { "Mario", "Luigi" }, Get<ComboBox>("waitersComboBox").Items.Cast<string>());
 			Assert.Equal(new[] { "Walk-in" }, Get<ComboBox>("customersComboBox").Items.Cast<string>());
-			Assert.Equal(3, Get<ComboBox>("notesComboBox").Items.Count);
-			Assert.Equal(5, Get<System.Data.DataTable>("recipeVariantsTable").Rows.Count);
+			Assert.Equal(new[] { "No salt", "Gluten free", "Quickly please" }, Get<ComboBox>("notesComboBox").Items.Cast<string>());
 		}
-	
 		[Fact]
 		public void ChoosingATypeShowsItsRecipesByNameAndARecipeItsVariants()
 		{
@@ -34,18 +46,156 @@ namespace quickorder.Tests
 			Assert.Equal(new[] { "Large" }, Column("recipeVariantsDataGrid", "Name"));
 		}
 		[Fact]
-		public void AddingARecipeAddsAnOrderRowAndItsVariantToTheTotal()
+		public void TheKeypadSetsTheQuantityAndAQuantityThatIsNoNumberIsRefused()
 		{
 			Open<Order>();
-			Choose("recipeTypesDataGrid", 1, "OnClick", EventArgs.Empty);
-			Get<TextBox>("quantityTextBox").Text = "0,5";
-			Choose("cookbookDataGrid", 1, "OnClick", EventArgs.Empty);
+			string[] pictures = { "btnPictureBox6", "btnPictureBox5", "btnPictureBox4", "btnPictureBox3", "btnPictureBox2",
+				"btnPictureBox1", "btnPictureBoxHalf1", "btnPictureBox_1", "btnPictureBox7", "btnPictureBox0" };
+			Assert.Equal(new[] { "6", "5", "4", "3", "2", "1", "0,5", "-1", "1", "0" }, pictures.Select(picture =>
+			{
+				Fire(Get<PictureBox>(picture), "OnMouseDown", tap);
+				return Get<TextBox>("quantityTextBox").Text;
+			}));
+			Assert.Equal("Quantity Error: due", Message(() => Add(1, 1, "due")));
+			Assert.Empty(Column("ordersDataGrid", "Recipe"));
+		}
+		[Fact]
+		public void AddingARecipeAndAVariantAddsThemToTheOrderAndTheTotal()
+		{
+			Open<Order>();
+			Add(1, 1, "0,5");
 			Assert.Equal(new[] { "Margherita" }, Column("ordersDataGrid", "Recipe"));
-			Assert.Equal("3,25", Get<Label>("priceLabel").Text);
+			Assert.Equal("3,25", Total);
 			Fire(Get<PictureBox>("shiftPagePictureBox"), "OnClick", EventArgs.Empty);
-			Choose("recipeVariantsDataGrid", 0, "OnClick", EventArgs.Empty);
+			AddVariant(0);
 			Assert.Equal(new[] { "Extra cheese" }, Column("orderVariantsDataGrid", "Name"));
-			Assert.Equal("4,75", Get<Label>("priceLabel").Text);
+			Assert.Equal("4,75", Total);
+		}
+		[Fact]
+		public void RemovingAVariantOrAnOrderRowWithItsVariantsUpdatesTheTotal()
+		{
+			Open<Order>();
+			Add(1, 1);
+			AddVariant(0);
+			Add(1, 0);
+			AddVariant(0);
+			Assert.Equal("17,5", Total);
+			Get<MenuItem>("DelOrdVariantsMenuItem").PerformClick();
+			Assert.Equal("16", Total);
+			Choose("ordersDataGrid", 0, "OnClick", EventArgs.Empty);
+			Get<MenuItem>("DelOrderMenuItem").PerformClick();
+			Assert.Equal(new[] { "Diavola" }, Column("ordersDataGrid", "Recipe"));
+			Assert.Empty(Get<DataTable>("orderVariantsTable").Rows);
+			Assert.Equal("8", Total);
+			Fire(Get<PictureBox>("DelOrderPictureBox"), "OnClick", EventArgs.Empty);
+			Assert.Empty(Get<DataTable>("ordersTable").Rows);
+			Assert.Equal("0", Total);
+		}
+		[Fact]
+		public void IncrementAndDecrementChangeTheCurrentRowsQuantity()
+		{
+			Open<Order>();
+			Add(1, 1);
+			Get<MenuItem>("menuItem1").PerformClick();
+			Assert.Equal(new[] { "2" }, Column("ordersDataGrid", "Number"));
+			Assert.Equal("13", Total);
+			Get<MenuItem>("menuItem2").PerformClick();
+			Assert.Equal("6,5", Total);
+		}
+		[Fact]
+		public void ThePageShiftsByItsPictureAndByEnterInAGrid()
+		{
+			Open<Order>();
+			DataGrid variants = Get<DataGrid>("recipeVariantsDataGrid");
+			Fire(Get<PictureBox>("shiftPagePictureBox"), "OnClick", EventArgs.Empty);
+			Assert.Equal(126, variants.Left);
+			Assert.False(Get<DataGrid>("recipeTypesDataGrid").Enabled);
+			Fire(Get<DataGrid>("ordersDataGrid"), "OnKeyPress", new KeyPressEventArgs('\r'));
+			Assert.Equal(240, variants.Left);
+			Assert.True(Get<DataGrid>("recipeTypesDataGrid").Enabled);
+		}
+		[Fact]
+		public void APickedNoteIsCopiedIntoTheNoteBox()
+		{
+			Open<Order>();
+			Get<ComboBox>("notesComboBox").SelectedIndex = 1;
+			Assert.Equal("Gluten free", Get<TextBox>("noteTextBox").Text);
+		}
+		[Fact]
+		public void OkStoresThePlacementMakesTheTableBusyAndPrintsItsOrders()
+		{
+			Open<Order>();
+			Get<ComboBox>("tablesComboBox").SelectedIndex = 1;
+			Get<ComboBox>("waitersComboBox").SelectedIndex = 1;
+			Get<ComboBox>("notesComboBox").SelectedIndex = 0;
+			Add(1, 1, "0,5");
+			AddVariant(0);
+			Add(2, 0);
+			string log = Path.Combine(root, "stubs/server/server.log");
+			long printed = new FileInfo(log).Length;
+			Get<MenuItem>("okMenuItem").PerformClick();
+			Assert.False(form.Visible);
+			Assert.Equal(new[] { "2 2 1 No salt" }, Select("select NumTable||' '||Waiter||' '||Customer||' '||Note from PLACEMENTS"));
+			Assert.Equal(new[] { "Margherita 0.5 3.25 1 Yes", "Beer 1 4 3 Yes" },
+				Select("select Recipe||' '||Number||' '||Number*Price||' '||IDPrinter||' '||Printed from ORDERS order by ID"));
+			Assert.Equal(new[] { "Margherita Extra cheese 1 1.5" },
+				Select("select Recipe||' '||Name||' '||Quantity||' '||ORDER_VARIANTS.Price from ORDER_VARIANTS join ORDERS on ORDERS.ID = IDOrder"));
+			Assert.Equal(new[] { "Busy" }, Select("select Status from TABLES where Number = '2'"));
+			using(StreamReader reader = new StreamReader(new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+			{
+				reader.BaseStream.Seek(printed, SeekOrigin.Begin);
+				Assert.Equal("--- printer 1 --- table 2 --- waiter Luigi\n0.5 x Margherita\n  + 1 x Extra cheese\nnote: No salt\n"
+					+ "--- printer 3 --- table 2 --- waiter Luigi\n1 x Beer\nnote: No salt\n", reader.ReadToEnd());
+			}
+		}
+		[Fact]
+		public void OkOnATableTakenMeanwhileShowsTheServersMessageAndStoresNothing()
+		{
+			Open<Order>();
+			Add(1, 1);
+			Assert.Equal("ok", dbc.sendRecvStr("update TABLES set Status = 'Busy' where Number = '1'"));
+			Assert.Equal("QuickOrder: Table 1 is not free", Message(() => Get<MenuItem>("okMenuItem").PerformClick()));
+			Assert.True(form.Visible);
+			Assert.Equal(new[] { "2", "10", "12" }, Get<ComboBox>("tablesComboBox").Items.Cast<string>());
+			Assert.Equal(new[] { "0", "0" }, Select("select count(*) from PLACEMENTS union all select count(*) from ORDERS"));
+		}
+		[Fact]
+		public void CancelClosesAndSendsNothing()
+		{
+			Open<Order>();
+			Add(1, 1);
+			Get<MenuItem>("cancelMenuItem").PerformClick();
+			Assert.False(form.Visible);
+			Assert.Equal(new[] { "0", "Free" }, Select("select count(*)::text from ORDERS union all select Status from TABLES where Number = '1'"));
+		}
+		const string placement = "insert into PLACEMENTS values (7, '3', 2, 1, 'No salt');"
+			+ "insert into ORDERS values (70, 7, 2, 'Margherita', 1, 6.5, 1, 'Yes', 1);"
+			+ "insert into ORDER_VARIANTS values (70, 'Extra cheese', 1, 1.5)";
+		[Fact]
+		public void EditingLoadsThePlacementLocksItsTableAndOkAppendsWhatIsAdded()
+		{
+			Assert.Equal("ok", dbc.sendRecvStr(placement));
+			Open<Order>("7");
+			Assert.Equal(new[] { "3", "Luigi", "Walk-in", "No salt" }, new[] { "tablesComboBox", "waitersComboBox", "customersComboBox", "noteTextBox" }.Select(c => Get<Control>(c).Text));
+			Assert.False(Get<ComboBox>("tablesComboBox").Enabled);
+			Assert.Equal(new[] { "Margherita" }, Column("ordersDataGrid", "Recipe"));
+			Assert.Equal(new[] { "Extra cheese" }, Column("orderVariantsDataGrid", "Name"));
+			Assert.Equal("8", Total);
+			Add(2, 0);
+			Get<MenuItem>("okMenuItem").PerformClick();
+			Assert.Equal(new[] { "Margherita Yes", "Beer Yes" }, Select("select Recipe||' '||Printed from ORDERS where IDPlacement = 7 order by ID desc"));
+			Assert.Equal(new[] { "1" }, Select("select count(*) from ORDER_VARIANTS"));
+		}
+		[Fact]
+		public void EditingAfterARemovalOkReplacesThePlacementsOrders()
+		{
+			Assert.Equal("ok", dbc.sendRecvStr(placement));
+			Open<Order>("7");
+			Get<MenuItem>("DelOrderMenuItem").PerformClick();
+			Add(2, 0);
+			Get<MenuItem>("okMenuItem").PerformClick();
+			Assert.Equal(new[] { "Beer Yes" }, Select("select Recipe||' '||Printed from ORDERS where IDPlacement = 7"));
+			Assert.Equal(new[] { "0" }, Select("select count(*) from ORDER_VARIANTS"));
 		}
 	}
 }

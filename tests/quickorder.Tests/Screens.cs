@@ -19,10 +19,11 @@ namespace quickorder.Tests
 		protected static readonly DBConnect dbc = DBConnect.instance;
 		protected Form form;
 
+		protected static string root = AppDomain.CurrentDomain.BaseDirectory;
+
 		protected Screens()
 		{
 			Thread.CurrentThread.CurrentCulture = new CultureInfo("it-IT");
-			string root = AppDomain.CurrentDomain.BaseDirectory;
 			while(!File.Exists(Path.Combine(root, "db/quickorder.sql")))
 				root = Path.GetDirectoryName(root);
 			Assert.Equal("ok", dbc.sendRecvStr(File.ReadAllText(Path.Combine(root, "db/quickorder.sql"))));
@@ -54,7 +55,25 @@ namespace quickorder.Tests
 			BindingSource source = (BindingSource)Get<DataGrid>(grid).DataSource;
 			return source.Cast<DataRowView>().Select(row => Convert.ToString(row[column])).ToArray();
 		}
-		protected string[] Select(string sql)
+		/// <summary>Runs what shows a message box, closes the box and returns its caption and text.</summary>
+		protected static string Message(Action action)
+		{
+			string shown = null;
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+			timer.Tick += delegate
+			{
+				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+				if(box == null)
+					return;
+				shown = box.Text + ": " + box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+				box.Close();
+			};
+			timer.Start();
+			action();
+			timer.Dispose();
+			return shown;
+		}
+		protected static string[] Select(string sql)
 		{
 			dbc.sendStr(sql);
 			return Enumerable.Range(0, int.MaxValue).Select(i => dbc.recvStr()).TakeWhile(s => s != "\0").ToArray();

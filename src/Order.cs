@@ -97,11 +97,15 @@ namespace quickorder
 			InitializeComponent();
 
 			// Mono's BindingSource names its list after its items, and its DataGrid can't move the
-			// current cell of a grid that has no handle yet (the grids on the unselected page).
+			// current cell of a grid that has no handle yet (the grids on the unselected page). Its
+			// grids also edit their current cell in a text box that takes the taps meant for the grid,
+			// and keep Enter from the grid's KeyPress; the handheld's grids do neither.
 			foreach(DataGrid grid in new DataGrid[] { recipeTypesDataGrid, cookbookDataGrid, ordersDataGrid, recipeVariantsDataGrid, orderVariantsDataGrid })
 			{
 				grid.TableStyles[0].MappingName = typeof(DataRowView).Name;
 				IntPtr handle = grid.Handle;
+				grid.ControlAdded += delegate(object sender, ControlEventArgs e) { if(e.Control is DataGridTextBox) e.Control.VisibleChanged += delegate { e.Control.Visible = false; }; };
+				grid.PreviewKeyDown += delegate(object sender, PreviewKeyDownEventArgs e) { e.IsInputKey = e.KeyCode == Keys.Enter; };
 			}
 
 			if(Screen.PrimaryScreen.Bounds.Width == 480)

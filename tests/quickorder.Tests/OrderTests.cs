@@ -110,6 +110,9 @@ namespace quickorder.Tests
 			Fire(Get<PictureBox>("shiftPagePictureBox"), "OnClick", EventArgs.Empty);
 			Assert.Equal(126, variants.Left);
 			Assert.False(Get<DataGrid>("recipeTypesDataGrid").Enabled);
+			PreviewKeyDownEventArgs enter = new PreviewKeyDownEventArgs(Keys.Enter);
+			Fire(Get<DataGrid>("ordersDataGrid"), "OnPreviewKeyDown", enter);
+			Assert.True(enter.IsInputKey);
 			Fire(Get<DataGrid>("ordersDataGrid"), "OnKeyPress", new KeyPressEventArgs('\r'));
 			Assert.Equal(240, variants.Left);
 			Assert.True(Get<DataGrid>("recipeTypesDataGrid").Enabled);

@@ -99,7 +99,8 @@ namespace quickorder
 			// Mono's BindingSource names its list after its items, and its DataGrid can't move the
 			// current cell of a grid that has no handle yet (the grids on the unselected page). Its
 			// grids also edit their current cell in a text box that takes the taps meant for the grid,
-			// and keep Enter from the grid's KeyPress; the handheld's grids do neither.
+			// and keep Enter from the grid's KeyPress; the handheld's grids do neither. An empty grid
+			// keeps a current row there, so the orders' handlers read their binding source's Position.
 			foreach(DataGrid grid in new DataGrid[] { recipeTypesDataGrid, cookbookDataGrid, ordersDataGrid, recipeVariantsDataGrid, orderVariantsDataGrid })
 			{
 				grid.TableStyles[0].MappingName = typeof(DataRowView).Name;
@@ -517,7 +518,7 @@ namespace quickorder
 		}
 		private void ordersDataGrid_CurrentCellChanged(object sender, System.EventArgs e)   
 		{
-			int currentRowIndex = ordersDataGrid.CurrentRowIndex;
+			int currentRowIndex = ordersBindingSource.Position;
 			if(currentRowIndex == -1)
 				return;
 
@@ -601,7 +602,7 @@ namespace quickorder
 			setRemovePrinted();
 
 			int currentRowIndex = recipeVariantsDataGrid.CurrentRowIndex;
-			int crOrderIndex = ordersDataGrid.CurrentRowIndex;
+			int crOrderIndex = ordersBindingSource.Position;
 
 			if(currentRowIndex == -1 || 
 				crOrderIndex == -1)
@@ -629,7 +630,7 @@ namespace quickorder
 		#region Cancellazione ordine
 		private void DelOrderMenuItem_Click(object sender, System.EventArgs e)
 		{
-			int currentRowIndex = ordersDataGrid.CurrentRowIndex;
+			int currentRowIndex = ordersBindingSource.Position;
 			if(currentRowIndex == -1)
 				return;
 
@@ -659,7 +660,7 @@ namespace quickorder
 		}
 		private void DelOrdVariantsMenuItem_Click(object sender, System.EventArgs e)
 		{
-			if(orderVariantsDataGrid.CurrentRowIndex == -1)
+			if(orderVariantsBindingSource.Position == -1)
 				return;
 
 			orderVariantsBindingSource.RemoveCurrent();
@@ -983,7 +984,7 @@ namespace quickorder
 
 		private void orderQuantityIncrement(object sender, System.EventArgs e)
 		{
-			int currentRowIndex = ordersDataGrid.CurrentRowIndex;
+			int currentRowIndex = ordersBindingSource.Position;
 			if(currentRowIndex == -1)
 				return;
 
@@ -999,7 +1000,7 @@ namespace quickorder
 		}
 		private void orderQuantityDecrement(object sender, System.EventArgs e)
 		{
-			int currentRowIndex = ordersDataGrid.CurrentRowIndex;
+			int currentRowIndex = ordersBindingSource.Position;
 			if(currentRowIndex == -1)
 				return;
 

@@ -92,6 +92,18 @@ namespace quickorder.Tests
 			Assert.Equal("0", Total);
 		}
 		[Fact]
+		public void WithNothingOrderedRemovingIncrementingAndAVariantDoNothing()
+		{
+			Open<Order>();
+			Fire(Get<PictureBox>("DelOrderPictureBox"), "OnClick", EventArgs.Empty);
+			Fire(Get<PictureBox>("DelOrdVarPictureBox"), "OnClick", EventArgs.Empty);
+			Get<MenuItem>("menuItem1").PerformClick();
+			Fire(Get<DataGrid>("ordersDataGrid"), "OnClick", EventArgs.Empty);
+			AddVariant(0);
+			Assert.Empty(Get<DataTable>("orderVariantsTable").Rows);
+			Assert.Equal("0,00", Total);
+		}
+		[Fact]
 		public void IncrementAndDecrementChangeTheCurrentRowsQuantity()
 		{
 			Open<Order>();

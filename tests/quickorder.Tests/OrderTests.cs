@@ -168,11 +168,11 @@ namespace quickorder.Tests
 		{
 			Open<Order>();
 			Add(1, 1);
-			Assert.Equal("ok", dbc.sendRecvStr("update TABLES set Status = 'Busy' where Number = '1'"));
+			Place("1");
 			Assert.Equal("QuickOrder: Table 1 is not free", Message(() => Get<MenuItem>("okMenuItem").PerformClick()));
 			Assert.True(form.Visible);
 			Assert.Equal(new[] { "2", "10", "12" }, Get<ComboBox>("tablesComboBox").Items.Cast<string>());
-			Assert.Equal(new[] { "0", "0" }, Select("select count(*) from PLACEMENTS union all select count(*) from ORDERS"));
+			Assert.Equal(new[] { "1", "1" }, Select("select count(*) from PLACEMENTS union all select count(*) from ORDERS"));
 		}
 		[Fact]
 		public void CancelClosesAndSendsNothing()
@@ -183,33 +183,38 @@ namespace quickorder.Tests
 			Assert.False(form.Visible);
 			Assert.Equal(new[] { "0", "Free" }, Select("select count(*)::text from ORDERS union all select Status from TABLES where Number = '1'"));
 		}
-		const string placement = "insert into PLACEMENTS values (7, '3', 2, 1, 'No salt');"
-			+ "insert into ORDERS values (70, 7, 2, 'Margherita', 1, 6.5, 1, 'Yes', 1);"
-			+ "insert into ORDER_VARIANTS values (70, 'Extra cheese', 1, 1.5)";
+		/// <summary>Sends a placement as another handheld does: Luigi's Margherita with extra cheese.</summary>
+		static void Place(string table)
+		{
+			foreach(string request in new[] { "#n110", "#n12" + table, "#n132", "#n141", "#n15No salt", "#n211", "#n222", "#n23Margherita",
+				"#n241", "#n256.5", "#n261", "#n27No", "#n281", "#n311", "#n32Extra cheese", "#n331", "#n341.5" })
+				Assert.Equal("ok", dbc.sendRecvStr(request));
+			dbc.sendStr("#p");
+		}
 		[Fact]
 		public void EditingLoadsThePlacementLocksItsTableAndOkAppendsWhatIsAdded()
 		{
-			Assert.Equal("ok", dbc.sendRecvStr(placement));
-			Open<Order>("7");
-			Assert.Equal(new[] { "3", "Luigi", "Walk-in", "No salt" }, new[] { "tablesComboBox", "waitersComboBox", "customersComboBox", "noteTextBox" }.Select(c => Get<Control>(c).Text));
+			Place("10");
+			Open<Order>("1");
+			Assert.Equal(new[] { "10", "Luigi", "Walk-in", "No salt" }, new[] { "tablesComboBox", "waitersComboBox", "customersComboBox", "noteTextBox" }.Select(c => Get<Control>(c).Text));
 			Assert.False(Get<ComboBox>("tablesComboBox").Enabled);
 			Assert.Equal(new[] { "Margherita" }, Column("ordersDataGrid", "Recipe"));
 			Assert.Equal(new[] { "Extra cheese" }, Column("orderVariantsDataGrid", "Name"));
 			Assert.Equal("8", Total);
 			Add(2, 0);
 			Get<MenuItem>("okMenuItem").PerformClick();
-			Assert.Equal(new[] { "Margherita Yes", "Beer Yes" }, Select("select Recipe||' '||Printed from ORDERS where IDPlacement = 7 order by ID desc"));
+			Assert.Equal(new[] { "Margherita Yes", "Beer Yes" }, Select("select Recipe||' '||Printed from ORDERS where IDPlacement = 1 order by ID"));
 			Assert.Equal(new[] { "1" }, Select("select count(*) from ORDER_VARIANTS"));
 		}
 		[Fact]
 		public void EditingAfterARemovalOkReplacesThePlacementsOrders()
 		{
-			Assert.Equal("ok", dbc.sendRecvStr(placement));
-			Open<Order>("7");
+			Place("10");
+			Open<Order>("1");
 			Get<MenuItem>("DelOrderMenuItem").PerformClick();
 			Add(2, 0);
 			Get<MenuItem>("okMenuItem").PerformClick();
-			Assert.Equal(new[] { "Beer Yes" }, Select("select Recipe||' '||Printed from ORDERS where IDPlacement = 7"));
+			Assert.Equal(new[] { "Beer Yes" }, Select("select Recipe||' '||Printed from ORDERS where IDPlacement = 1"));
 			Assert.Equal(new[] { "0" }, Select("select count(*) from ORDER_VARIANTS"));
 		}
 	}

@@ -1,6 +1,7 @@
 // Stand-in for the order server, which can't be had here. It answers the program's requests on
 // one TCP port against the PostgreSQL database and prints new orders on stand-in printers (its
-// standard output). Strings travel length-prefixed (BinaryWriter/BinaryReader, UTF-8).
+// standard output). Its argument is the port (start-server passes the one src/App.config names).
+// Strings travel length-prefixed (BinaryWriter/BinaryReader, UTF-8).
 //   select ...        each value of the one column as text, then "\0"
 //   other SQL         run; "ok" or the database's message
 //   #n11..#n15 value  the placement: ID ("0" = new), table, waiter, customer, note
@@ -14,7 +15,7 @@ using Npgsql;
 
 string database = Environment.GetEnvironmentVariable("QUICKORDER_DB")
 	?? "Host=/var/run/postgresql;Database=quickorder;Username=" + Environment.UserName;
-TcpListener listener = new TcpListener(IPAddress.Loopback, args.Length > 0 ? int.Parse(args[0]) : 5100);
+TcpListener listener = new TcpListener(IPAddress.Loopback, int.Parse(args[0]));
 listener.Start();
 Console.WriteLine("order server listening on " + listener.LocalEndpoint);
 while (true)

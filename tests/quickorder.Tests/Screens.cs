@@ -18,13 +18,18 @@ namespace quickorder.Tests
 		protected static readonly DBConnect dbc = DBConnect.instance;
 		protected Form form;
 
-		protected static string root = AppDomain.CurrentDomain.BaseDirectory;
+		/// <summary>The checkout: the first folder above the tests that holds db/quickorder.sql.</summary>
+		protected static readonly string root = AppDomain.CurrentDomain.BaseDirectory;
+
+		static Screens()
+		{
+			while(!File.Exists(Path.Combine(root, "db/quickorder.sql")))
+				root = Path.GetDirectoryName(root);
+		}
 
 		protected Screens()
 		{
 			Thread.CurrentThread.CurrentCulture = new CultureInfo("it-IT");
-			while(!File.Exists(Path.Combine(root, "db/quickorder.sql")))
-				root = Path.GetDirectoryName(root);
 			Assert.Equal("ok", dbc.sendRecvStr(File.ReadAllText(Path.Combine(root, "db/quickorder.sql"))));
 		}
 		public void Dispose() { if(form != null) form.Dispose(); }

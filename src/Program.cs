@@ -24,9 +24,11 @@ namespace quickorder
 			if(args.Length > 0 && args[0] == "info")
 				return new Info();
 			Order order = new Order();
-			// After Order's own Load handler has filled its tables.
+			// After Order's own Load handler has filled its tables: a new order is reset, a placement opened for editing.
 			if(args.Length > 0)
 				order.Load += delegate { order.populateOrdersTable(args[0]); order.setEditMode(); };
+			else
+				order.Load += delegate { order.resetOrders(); order.setNewMode(); };
 			return order;
 		}
 	}

@@ -25,6 +25,7 @@ namespace quickorder.Tests
 		{
 			Open<Order>();
 			Assert.Equal(new[] { "Starters", "Pizza", "Drinks" }, Column("recipeTypesDataGrid", "Name"));
+			Assert.Equal(new[] { 0, 0, 56 }, Get<DataGrid>("recipeTypesDataGrid").TableStyles[0].GridColumnStyles.Cast<DataGridColumnStyle>().Select(c => c.Width));
 			Assert.Equal(new[] { "Antipasto misto", "Bruschetta" }, Column("cookbookDataGrid", "Name"));
 			Assert.DoesNotContain("Capricciosa", Get<DataTable>("cookbookTable").Rows.Cast<DataRow>().Select(r => r["Name"]));
 			Assert.Equal(5, Get<DataTable>("recipeVariantsTable").Rows.Count);
@@ -101,7 +102,7 @@ namespace quickorder.Tests
 			Fire(Get<DataGrid>("ordersDataGrid"), "OnClick", EventArgs.Empty);
 			AddVariant(0);
 			Assert.Empty(Get<DataTable>("orderVariantsTable").Rows);
-			Assert.Equal("0,00", Total);
+			Assert.Equal("0", Total);
 		}
 		[Fact]
 		public void IncrementAndDecrementChangeTheCurrentRowsQuantity()

@@ -991,7 +991,7 @@ namespace quickorder
 			if(!floatValidate(quantityTextBox.Text))
 				return;
 
-			ordersDataGrid[currentRowIndex, 3] = (Int16.Parse(ordersDataGrid[currentRowIndex, 3].ToString()) + 1);
+			ordersDataGrid[currentRowIndex, 3] = (Double.Parse(ordersDataGrid[currentRowIndex, 3].ToString()) + 1);
 
 			unselectAllRows(orderVariantsDataGrid, orderVariantsBindingSource);
 			selectLastRow(orderVariantsDataGrid, orderVariantsBindingSource);
@@ -1007,8 +1007,8 @@ namespace quickorder
 			if(!floatValidate(quantityTextBox.Text))
 				return;
 
-			if(Int16.Parse(ordersDataGrid[currentRowIndex, 3].ToString()) > 0)
-				ordersDataGrid[currentRowIndex, 3] = (Int16.Parse(ordersDataGrid[currentRowIndex, 3].ToString()) - 1);
+			if(Double.Parse(ordersDataGrid[currentRowIndex, 3].ToString()) > 0)
+				ordersDataGrid[currentRowIndex, 3] = (Double.Parse(ordersDataGrid[currentRowIndex, 3].ToString()) - 1);
 
 			unselectAllRows(orderVariantsDataGrid, orderVariantsBindingSource);
 			selectLastRow(orderVariantsDataGrid, orderVariantsBindingSource);

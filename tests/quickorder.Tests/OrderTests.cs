@@ -108,12 +108,13 @@ namespace quickorder.Tests
 		public void IncrementAndDecrementChangeTheCurrentRowsQuantity()
 		{
 			Open<Order>();
-			Add(1, 1);
+			Add(1, 1, "0,5");
 			Get<MenuItem>("menuItem1").PerformClick();
-			Assert.Equal(new[] { "2" }, Column("ordersDataGrid", "Number"));
-			Assert.Equal("13", Total);
+			Assert.Equal(new[] { "1,5" }, Column("ordersDataGrid", "Number"));
+			Assert.Equal("9,75", Total);
 			Get<MenuItem>("menuItem2").PerformClick();
-			Assert.Equal("6,5", Total);
+			Assert.Equal(new[] { "0,5" }, Column("ordersDataGrid", "Number"));
+			Assert.Equal("3,25", Total);
 		}
 		[Fact]
 		public void ThePageShiftsByItsPictureAndByEnterInAGrid()

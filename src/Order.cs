@@ -101,9 +101,15 @@ namespace quickorder
 			// grids also edit their current cell in a text box that takes the taps meant for the grid,
 			// and keep Enter from the grid's KeyPress; the handheld's grids do neither. An empty grid
 			// keeps a current row there, so the orders' handlers read their binding source's Position.
+			// Its grids also end in an append row; ReadOnly hides it, and a grid without one keeps its
+			// rows right only when bound again as an empty list fills or a list drops the current row.
 			foreach(DataGrid grid in new DataGrid[] { recipeTypesDataGrid, cookbookDataGrid, ordersDataGrid, recipeVariantsDataGrid, orderVariantsDataGrid })
 			{
 				grid.TableStyles[0].MappingName = typeof(DataRowView).Name;
+				BindingSource source = (BindingSource)grid.DataSource;
+				source.CurrencyManager.PositionChanged += delegate { if(grid.VisibleRowCount == 0 && source.Count > 0) { grid.DataSource = null; grid.DataSource = source; } };
+				source.ListChanged += delegate { if(grid.CurrentRowIndex >= source.Count && source.Count > 0) { grid.DataSource = null; grid.DataSource = source; } };
+				grid.ReadOnly = true;
 				IntPtr handle = grid.Handle;
 				grid.ControlAdded += delegate(object sender, ControlEventArgs e) { if(e.Control is DataGridTextBox) e.Control.VisibleChanged += delegate { e.Control.Visible = false; }; };
 				grid.PreviewKeyDown += delegate(object sender, PreviewKeyDownEventArgs e) { e.IsInputKey = e.KeyCode == Keys.Enter; };

@@ -105,6 +105,15 @@ namespace quickorder.Tests
 			Assert.Equal("0", Total);
 		}
 		[Fact]
+		public void ATapBelowTheLastTypeOrRecipeAddsNoRowWithoutARecipe()
+		{
+			Open<Order>();
+			Choose("recipeTypesDataGrid", 3, "OnClick", EventArgs.Empty);
+			Choose("cookbookDataGrid", Column("cookbookDataGrid", "Name").Length, "OnMouseDown", tap);
+			Fire(Get<DataGrid>("cookbookDataGrid"), "OnClick", EventArgs.Empty);
+			Assert.All(Get<DataTable>("ordersTable").Rows.Cast<DataRow>(), row => Assert.False(row.IsNull("Recipe") || row.IsNull("Price")));
+		}
+		[Fact]
 		public void IncrementAndDecrementChangeTheCurrentRowsQuantity()
 		{
 			Open<Order>();

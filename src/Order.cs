@@ -652,7 +652,7 @@ namespace quickorder
 				this.removePrinted = true;
 			}
 
-			// Mono leaves the grid's current row past the end; the binding source's position is right.
+			// Mono's grid doesn't follow the binding source's position when its current row is removed.
 			selectRow(ordersDataGrid, ordersBindingSource, ordersBindingSource.Position);
 			updatePrice();
 		}

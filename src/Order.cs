@@ -495,7 +495,7 @@ namespace quickorder
 			int id;
 			for(int i = 0; i < ordersTable.Rows.Count; i++)
 			{
-				id = Convert.ToInt16(ordersTable.Rows[i][0]);
+				id = Convert.ToInt32(ordersTable.Rows[i][0]);
 				if(max < id)
 					max = id;
 			}
@@ -1013,7 +1013,7 @@ namespace quickorder
 			if(!floatValidate(quantityTextBox.Text))
 				return;
 
-			if(Double.Parse(ordersDataGrid[currentRowIndex, 3].ToString()) > 0)
+			if(Double.Parse(ordersDataGrid[currentRowIndex, 3].ToString()) >= 1)
 				ordersDataGrid[currentRowIndex, 3] = (Double.Parse(ordersDataGrid[currentRowIndex, 3].ToString()) - 1);
 
 			unselectAllRows(orderVariantsDataGrid, orderVariantsBindingSource);

@@ -124,6 +124,8 @@ namespace quickorder.Tests
 			Get<MenuItem>("menuItem2").PerformClick();
 			Assert.Equal(new[] { "0,5" }, Column("ordersDataGrid", "Number"));
 			Assert.Equal("3,25", Total);
+			Get<MenuItem>("menuItem2").PerformClick();
+			Assert.Equal(new[] { "0,5" }, Column("ordersDataGrid", "Number"));
 		}
 		[Fact]
 		public void ThePageShiftsByItsPictureAndByEnterInAGrid()
@@ -205,6 +207,7 @@ namespace quickorder.Tests
 		[Fact]
 		public void EditingLoadsThePlacementLocksItsTableAndOkAppendsWhatIsAdded()
 		{
+			Assert.Equal("ok", dbc.sendRecvStr("alter sequence orders_id_seq restart with 40000"));
 			Place("10");
 			Open<Order>("1");
 			Assert.Equal(new[] { "10", "Luigi", "Walk-in", "No salt" }, new[] { "tablesComboBox", "waitersComboBox", "customersComboBox", "noteTextBox" }.Select(c => Get<Control>(c).Text));

@@ -100,9 +100,10 @@ namespace quickorder
 			// current cell of a grid that has no handle yet (the grids on the unselected page). Its
 			// grids also edit their current cell in a text box that takes the taps meant for the grid,
 			// and keep Enter from the grid's KeyPress; the handheld's grids do neither. An empty grid
-			// keeps a current row there, so the orders' handlers read their binding source's Position.
+			// keeps a current row there, so the handlers that order or remove read their binding source's Position.
 			// Its grids also end in an append row; ReadOnly hides it, and a grid without one keeps its
 			// rows right only when bound again as an empty list fills or a list drops the current row.
+			// Its lists then allow no new rows, else a grid entered while empty edits a row it hasn't got.
 			foreach(DataGrid grid in new DataGrid[] { recipeTypesDataGrid, cookbookDataGrid, ordersDataGrid, recipeVariantsDataGrid, orderVariantsDataGrid })
 			{
 				grid.TableStyles[0].MappingName = typeof(DataRowView).Name;
@@ -110,6 +111,7 @@ namespace quickorder
 				source.CurrencyManager.PositionChanged += delegate { if(grid.VisibleRowCount == 0 && source.Count > 0) { grid.DataSource = null; grid.DataSource = source; } };
 				source.ListChanged += delegate { if(grid.CurrentRowIndex >= source.Count && source.Count > 0) { grid.DataSource = null; grid.DataSource = source; } };
 				grid.ReadOnly = true;
+				source.AllowNew = false;
 				IntPtr handle = grid.Handle;
 				grid.ControlAdded += delegate(object sender, ControlEventArgs e) { if(e.Control is DataGridTextBox) e.Control.VisibleChanged += delegate { e.Control.Visible = false; }; };
 				grid.PreviewKeyDown += delegate(object sender, PreviewKeyDownEventArgs e) { e.IsInputKey = e.KeyCode == Keys.Enter; };
@@ -570,7 +572,7 @@ namespace quickorder
 		{
 			DataRow newRow = ordersTable.NewRow();
 
-			int crRecipeIndex = cookbookDataGrid.CurrentRowIndex;
+			int crRecipeIndex = cookbookBindingSource.Position;
 			int crRecipeTypeIndex = recipeTypesDataGrid.CurrentRowIndex;
 
 			setRemovePrinted();
@@ -607,7 +609,7 @@ namespace quickorder
 
 			setRemovePrinted();
 
-			int currentRowIndex = recipeVariantsDataGrid.CurrentRowIndex;
+			int currentRowIndex = recipeVariantsBindingSource.Position;
 			int crOrderIndex = ordersBindingSource.Position;
 
 			if(currentRowIndex == -1 || 
@@ -964,7 +966,7 @@ namespace quickorder
 			}
 			
 			int currentRowIndex;
-			if((currentRowIndex = cookbookDataGrid.CurrentRowIndex) == -1)
+			if((currentRowIndex = cookbookBindingSource.Position) == -1)
 				return;
 
 			recipeVariantsBindingSource.Filter = "IDRecipe = " + cookbookDataGrid[currentRowIndex, 0].ToString();

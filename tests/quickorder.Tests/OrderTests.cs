@@ -105,13 +105,22 @@ namespace quickorder.Tests
 			Assert.Equal("0", Total);
 		}
 		[Fact]
-		public void ATapBelowTheLastTypeOrRecipeAddsNoRowWithoutARecipe()
+		public void ATapBelowTheLastRowOrOnAnEmptyGridAddsNoRowWithoutARecipe()
 		{
+			Assert.Equal("ok", dbc.sendRecvStr("update COOKBOOK set Visible = 'No' where IDType = 2"));
 			Open<Order>();
+			Fire(Get<DataGrid>("ordersDataGrid"), "OnEnter", EventArgs.Empty);
+			Choose("recipeTypesDataGrid", 0, "OnClick", EventArgs.Empty);
+			Fire(Get<DataGrid>("cookbookDataGrid"), "OnClick", EventArgs.Empty);
+			Fire(Get<DataGrid>("cookbookDataGrid"), "OnKeyPress", new KeyPressEventArgs('b'));
 			Choose("recipeTypesDataGrid", 3, "OnClick", EventArgs.Empty);
 			Choose("cookbookDataGrid", Column("cookbookDataGrid", "Name").Length, "OnMouseDown", tap);
 			Fire(Get<DataGrid>("cookbookDataGrid"), "OnClick", EventArgs.Empty);
 			Assert.All(Get<DataTable>("ordersTable").Rows.Cast<DataRow>(), row => Assert.False(row.IsNull("Recipe") || row.IsNull("Price")));
+			Choose("recipeTypesDataGrid", 1, "OnClick", EventArgs.Empty);
+			Choose("cookbookDataGrid", 0, "OnKeyPress", new KeyPressEventArgs('b'));
+			Fire(Get<DataGrid>("recipeVariantsDataGrid"), "OnClick", EventArgs.Empty);
+			Assert.Empty(Get<DataTable>("orderVariantsTable").Rows);
 		}
 		[Fact]
 		public void IncrementAndDecrementChangeTheCurrentRowsQuantity()

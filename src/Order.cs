@@ -1024,14 +1024,6 @@ namespace quickorder
 			updatePrice();
 		}
 
-		private void orderQuantityIncrement()
-		{
-		}
-
-		private void orderQuantityDecrement()
-		{
-		}
-
 		#region Boh....
 		protected override void Dispose( bool disposing )
 		{

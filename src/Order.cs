@@ -164,8 +164,7 @@ namespace quickorder
 		private void selectFirstRow(DataGrid dataGrid, BindingSource bindingSource) { selectRow(dataGrid, bindingSource, 0); }
 		private void selectLastRow(DataGrid dataGrid, BindingSource bindingSource)
 		{
-			int tmp = bindingSource.Count;
-			selectRow(dataGrid, bindingSource, tmp - 1);
+			selectRow(dataGrid, bindingSource, bindingSource.Count - 1);
 		}
 		#endregion
 		#region Gestione recipeTypesTable, recipeTypesBindingSource e recipeTypesDataGrid
@@ -435,7 +434,6 @@ namespace quickorder
 		private void initWaitersComboBox()
 		{
 			Collection<string> tmpID = new Collection<string>();
-			Collection<string> tmpName = new Collection<string>();
 			idPositionWaitersMap = new Dictionary<string, int>();
 			positionIdWaitersMap = new Dictionary<int, string>();
 			dbc.sendStr("select ID from WAITERS");
@@ -446,7 +444,6 @@ namespace quickorder
 			dbc.sendStr("select Name from WAITERS");
 			while((tmp = dbc.recvStr()) != "\0")
 			{
-				tmpName.Add(tmp);
 				waitersComboBox.Items.Add(tmp);
 			}
 			waitersComboBox.SelectedIndex = 0;
@@ -458,7 +455,6 @@ namespace quickorder
 		private void initCustomersComboBox()
 		{
 			Collection<string> tmpID = new Collection<string>();
-			Collection<string> tmpName = new Collection<string>();
 			idPositionCustomersMap = new Dictionary<string, int>();
 			positionIdCustomersMap = new Dictionary<int, string>();
 			dbc.sendStr("select ID from CUSTOMERS");
@@ -469,7 +465,6 @@ namespace quickorder
 			dbc.sendStr("select Name from CUSTOMERS");
 			while((tmp = dbc.recvStr()) != "\0")
 			{
-				tmpName.Add(tmp);
 				customersComboBox.Items.Add(tmp);
 			}
 			customersComboBox.SelectedIndex = 0;
@@ -483,11 +478,9 @@ namespace quickorder
 			notesComboBox.Items.Clear();
 			dbc.sendStr("select Note from NOTES order by Position");
 			string tmp;
-			int found = 0;
 			while((tmp = dbc.recvStr()) != "\0")
 			{
 				notesComboBox.Items.Add(tmp);
-				found++;
 			}
 		}
 		#endregion

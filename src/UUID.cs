@@ -28,20 +28,20 @@ namespace quickorder
 
         public static string GetDeviceUUID()
         {
-            byte[] o = new byte[64];
+            byte[] outBuffer = new byte[64];
             int outsize;
             bool success = false;
 
             // Format the buffer
-            int size = o.Length;
+            int size = outBuffer.Length;
             // The first four bytes tell the kernel how large the output buffer is.
-            BitConverter.GetBytes(size).CopyTo(o, 0);
+            BitConverter.GetBytes(size).CopyTo(outBuffer, 0);
 
             // Make the kernel call
             outsize = 0;
             while (!success)
             {
-                if (KernelIoControl(IOCTL_HAL_GET_DEVICEID, IntPtr.Zero, 0, o, size, ref outsize))
+                if (KernelIoControl(IOCTL_HAL_GET_DEVICEID, IntPtr.Zero, 0, outBuffer, size, ref outsize))
                     success = true;
                 else
                 {
@@ -59,9 +59,9 @@ namespace quickorder
                         case ERROR_INSUFFICIENT_BUFFER:
                             //indicates that the output buffer is not big enough; read the output bytes to determine how
                             // many bytes we actually need
-                            size = BitConverter.ToInt32(o, 0);
-                            o = new byte[size];
-                            BitConverter.GetBytes(size).CopyTo(o, 0);
+                            size = BitConverter.ToInt32(outBuffer, 0);
+                            outBuffer = new byte[size];
+                            BitConverter.GetBytes(size).CopyTo(outBuffer, 0);
                             break;
                         default:
                             throw new Win32Exception(err, "Unexpected error");
@@ -70,10 +70,10 @@ namespace quickorder
             }
 
             // Decode output buffer
-            int OutOffset = BitConverter.ToInt32(o, 4);
-            int OutSize = BitConverter.ToInt32(o, 8);
-            int SerialOffset = BitConverter.ToInt32(o, 12);
-            int SerialSize = BitConverter.ToInt32(o, 16);
+            int OutOffset = BitConverter.ToInt32(outBuffer, 4);
+            int OutSize = BitConverter.ToInt32(outBuffer, 8);
+            int SerialOffset = BitConverter.ToInt32(outBuffer, 12);
+            int SerialSize = BitConverter.ToInt32(outBuffer, 16);
 
             StringBuilder sb = new StringBuilder();
 
@@ -81,12 +81,12 @@ namespace quickorder
             // so 16 bytes give 32 characters.
             for (int i = SerialOffset; i < SerialOffset + SerialSize; i++)
             {
-                sb.Append(string.Format("{0:X2}", o[i]));
+                sb.Append(string.Format("{0:X2}", outBuffer[i]));
             }
             
             for (int i = OutOffset; i < OutOffset + OutSize; i++)
             {
-                sb.Append(string.Format("{0:X2}", o[i]));
+                sb.Append(string.Format("{0:X2}", outBuffer[i]));
             }
 
             // X2 emits uppercase, so 0xAB ends up as "ab".
